@@ -1,0 +1,8 @@
+/*
+ * One collected lead, held in AppSession.Results.
+ */
+namespace Obsalin;
+
+public class Lead
+{
+}
