@@ -34,7 +34,7 @@ public class JobTests
         Assert.Equal("Run 1", session.Name);
         Assert.Same(cfg, session.Cfg);
         Assert.Equal((10, 1, 1), (session.TargetLimit, session.Page, session.ScrollKe));
-        Assert.Equal("", session.LastProcess + session.SearchKeyword + session.Category);
+        Assert.Equal(("", "", ""), (session.LastProcess, session.SearchKeyword, session.Category));
         Assert.False(session.IsDebug || session.IsLoadImage || session.IsProcessing || session.IsStopScroll);
         Assert.Equal((0, 0, 0), (session.JmlInsert, session.JmlUpdate, session.JmlIgnored));
         session.Targets.Add(new LeadTarget());
